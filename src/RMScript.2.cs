@@ -87,6 +87,36 @@ public partial class RMScript : RandomMap
     private readonly int _gtStartingPlayerLevel = 20;
 
     /// <summary>
+    /// Reads the player's level from the host variable playerLevel, caps it at _gtMaxPlayerLevel
+    /// and stores the player's tier as the starting value of the _gtPlayerTier quest variable.
+    /// </summary>
+    private void UtilsGT_PreInit()
+    {
+        int nPlayerLevel = int.Parse(VariableGet("playerLevel", _gtStartingPlayerLevel.ToString()));
+        if (nPlayerLevel > _gtMaxPlayerLevel)
+        {
+            nPlayerLevel = _gtMaxPlayerLevel;
+        }
+
+        SetQuestVarStartingValue(_gtPlayerTier, nPlayerLevel / _gtLevelsPerTier);
+    }
+
+    /// <summary>
+    /// Builds one trigger for each nugget tier. It sets the nugget guardians' stats from that
+    /// tier's entries when the player's tier matches. The last entry covers every tier above it.
+    /// </summary>
+    private void UtilsGT_Init()
+    {
+        for (int nTier = 0; nTier < _gtNuggetHp.Length; nTier++)
+        {
+            CreateTrigger("UtilsGT_NUGGET_" + _gtCurrentTrackingIndex, true, false);
+            TriggerCondition_QuestVarCheck(_gtPlayerTier, nTier < _gtNuggetHp.Length - 1 ? "==" : ">=", nTier);
+            TriggerEffect_NuggetStats(_gtNuggetHp[nTier], _gtNuggetMeleeDps[nTier], _gtNuggetRangedDps[nTier]);
+            _gtCurrentTrackingIndex++;
+        }
+    }
+
+    /// <summary>
     /// These counters start at 1001 and advance as camps and groups are created. Each PostInitSetup
     /// call below uses them up in call order.
     /// </summary>

@@ -23,6 +23,7 @@ public partial class RMScript : RandomMap {
 
 		string strSpawnAreaTriggerLocation = null;
 
+		int SpawnedForceLoopTrigger = -1;
 		int MoveTrigger = -1;
 		int TriggerID = -1;
 
@@ -71,7 +72,7 @@ public partial class RMScript : RandomMap {
 			if (bForceArmy)
 			{
 				// Set up force loop
-				CreateTrigger(strCampPrefix + m_CurrentCampIndex + "_TRIGGER_LOOP",false,false,true);
+				SpawnedForceLoopTrigger = CreateTrigger(strCampPrefix + m_CurrentCampIndex + "_TRIGGER_LOOP",false,false,true);
 				
 				TriggerCondition_Timer(19f); // Loop moves the army a little more often
 				
@@ -84,7 +85,7 @@ public partial class RMScript : RandomMap {
 			// deploy.
 			MoveTrigger = CreateTrigger(strCampPrefix + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
 				
-			TriggerEffect_ArmyMove(playerID, nArmyDeployID, strTargetLoc, "true"); // Move the entire deploy army, not just the unit we deploy
+			TriggerEffect_ArmyMove(playerID, nArmyDeployID, strTargetLoc, "true", SpawnedForceLoopTrigger); // Move the entire deploy army, not just the unit we deploy
 		}
 
 		//DeployTrigger - triggered from spawnerTrigger
@@ -102,10 +103,8 @@ public partial class RMScript : RandomMap {
 
 		if (MaintainCount > 0)
 		{
-			// With "<=", a deploy can still fire when the count equals MaintainCount, so
-			// MaintainCount 5 allows up to 6 units. The camp-at-location version uses "<" and
-			// stops at 5. Zero or less adds no cap.
-			TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<=", MaintainCount);
+			// Zero or less adds no cap.
+			TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
 		}
                         
 		//Quest Var Condition
@@ -281,6 +280,25 @@ public partial class RMScript : RandomMap {
       	m_CurrentCampIndex++;
 
 		return TriggerID;
+	}
+
+	/// <summary>
+	/// The short form that PostInitSetup uses: no factory options, no force loop, no decoration
+	/// and a new deploy army. locX and locZ are map fractions. Returns the spawn trigger ID.
+	/// </summary>
+	int UtilsCA_MakeCampAtLoc(int playerID, string strFactoryUnit, string strDeployUnit, float nStartDelay, float nSpawnInterval, string strTargetLoc, Class cSpawnerClass, float locX, float locZ, string strReqQuestVar, int MaintainCount)
+	{
+		return Core_MakeCampAtLoc(playerID, strFactoryUnit, strDeployUnit, nStartDelay, nSpawnInterval, strTargetLoc, false, cSpawnerClass, locX, locZ, null, 0.0f, 0.0f, false, strReqQuestVar, MaintainCount, null, 0.0f, 0.0f, 0.0f, -1);
+	}
+
+	/// <summary>
+	/// Places a decoration grouping for a camp at a point in meters, turned at random when bRotate
+	/// is set. Its name holds the camp prefix, the camp index and the group index.
+	/// </summary>
+	void UtilsAH_AddGrouping(int playerID, string strGroupingName, float fLocationX, float fLocationZ, string strCampPrefix, int nCampIndex, bool bRotate)
+	{
+		PlaceGrouping(playerID, strGroupingName, fLocationX, fLocationZ, strCampPrefix + nCampIndex + "_GROUP_" + m_CurrentGroupIndex, bRotate);
+		m_CurrentGroupIndex++;
 	}
 
 	public override void Main() {
