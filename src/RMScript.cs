@@ -114,7 +114,7 @@ public partial class RMScript : RandomMap {
 			TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
 		}
 
-		TriggerCondition_PlayerPopulation(playerID, "<", 180);
+		TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
 		// Setting ATTACK_COMPLETE nonzero stops deploying at every camp, since all camps check the
 		// same quest variable.
 		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
@@ -257,7 +257,7 @@ public partial class RMScript : RandomMap {
 			TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
 		}
 
-		TriggerCondition_PlayerPopulation(playerID, "<", 180);
+		TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
 		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
 		
 		TriggerEffect_ArmyDeploy(playerID, nArmyDeployID, strDeployUnit, strSpawnAreaTriggerLocation, 1, strBreakLock); //Deploy through the deploy army to get around existing unit checks
