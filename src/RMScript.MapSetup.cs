@@ -152,150 +152,150 @@ public partial class RMScript : RandomMap
     /// flag, so one building drives several unit schedules. Destroying that building stops all of
     /// them at once.
     /// </summary>
-    private void PostInitSetup(Class cSpawnerClass, RMScript.ExternalObjectSet objSet)
+    private void PostInitSetup(Class cSpawnerClass, ExternalObjectSet objSet)
     {
         // This is the western faction's march target as an "x,y,z" string. Every western camp
         // passes it, so every western wave heads for the same point.
-        string locList1 = "88,0,345";
+        string strWestTargetLoc = "88,0,345";
         // These four barracks all start at time 0, so the first western infantry wave comes from
         // all four together.
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList1, cSpawnerClass, XMetersToFraction(77.0f), ZMetersToFraction(377.0f), "West_Barracks_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList1, cSpawnerClass, XMetersToFraction(83.0f), ZMetersToFraction(382.0f), "West_Barracks_2_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList1, cSpawnerClass, XMetersToFraction(91.0f), ZMetersToFraction(381.0f), "West_Barracks_3_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList1, cSpawnerClass, XMetersToFraction(98.0f), ZMetersToFraction(381.0f), "West_Barracks_4_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(77.0f), ZMetersToFraction(377.0f), "West_Barracks_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(83.0f), ZMetersToFraction(382.0f), "West_Barracks_2_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(91.0f), ZMetersToFraction(381.0f), "West_Barracks_3_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(98.0f), ZMetersToFraction(381.0f), "West_Barracks_4_ISDEAD", 5);
 
         // These axemen reuse the four barracks positions and flags from the spearman calls above.
         // Each barracks therefore runs two schedules. The start times grow from 30 to 960 and the
         // wave size from 6 to 14.
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 30.0f, 16.0f, locList1, cSpawnerClass, XMetersToFraction(77.0f), ZMetersToFraction(377.0f), "West_Barracks_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 240.0f, 16.0f, locList1, cSpawnerClass, XMetersToFraction(83.0f), ZMetersToFraction(382.0f), "West_Barracks_2_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 600.0f, 16.0f, locList1, cSpawnerClass, XMetersToFraction(91.0f), ZMetersToFraction(381.0f), "West_Barracks_3_ISDEAD", 12);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 960.0f, 16.0f, locList1, cSpawnerClass, XMetersToFraction(98.0f), ZMetersToFraction(381.0f), "West_Barracks_4_ISDEAD", 14);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 30.0f, 16.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(77.0f), ZMetersToFraction(377.0f), "West_Barracks_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 240.0f, 16.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(83.0f), ZMetersToFraction(382.0f), "West_Barracks_2_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 600.0f, 16.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(91.0f), ZMetersToFraction(381.0f), "West_Barracks_3_ISDEAD", 12);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Axeman", 960.0f, 16.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(98.0f), ZMetersToFraction(381.0f), "West_Barracks_4_ISDEAD", 14);
 
         // West_Fortress_1 sits at (71, 369). It is used by this call and by the elephant archer,
         // nomad cavalry, war elephant and elite elephant calls below. All of them stop when that
         // fortress falls.
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Khopesh_C", 960.0f, 20.0f, locList1, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Inf_Khopesh_C", 960.0f, 20.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 7);
 
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 5.0f, 9.0f, locList1, cSpawnerClass, XMetersToFraction(50.0f), ZMetersToFraction(381.0f), "West_Barracks_5_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 360.0f, 15.0f, locList1, cSpawnerClass, XMetersToFraction(43.0f), ZMetersToFraction(376.0f), "West_Barracks_6_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 540.0f, 29.0f, locList1, cSpawnerClass, XMetersToFraction(39.0f), ZMetersToFraction(366.0f), "West_Barracks_7_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 5.0f, 9.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(50.0f), ZMetersToFraction(381.0f), "West_Barracks_5_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 360.0f, 15.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(43.0f), ZMetersToFraction(376.0f), "West_Barracks_6_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_Slinger", 540.0f, 29.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(39.0f), ZMetersToFraction(366.0f), "West_Barracks_7_ISDEAD", 8);
 
         // Each stable position is shared by one chariot archer call and one camel rider call. Both
         // schedules end together when that stable's flag is set.
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 600.0f, 20.0f, locList1, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(379.0f), "West_Stables_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 900.0f, 20.0f, locList1, cSpawnerClass, XMetersToFraction(110.0f), ZMetersToFraction(369.0f), "West_Stables_2_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 1080.0f, 20.0f, locList1, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(358.0f), "West_Stables_3_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arch_ElephantArcher", 1040.0f, 41.0f, locList1, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 600.0f, 20.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(379.0f), "West_Stables_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 900.0f, 20.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(110.0f), ZMetersToFraction(369.0f), "West_Stables_2_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arc_ChariotArcher", 1080.0f, 20.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(358.0f), "West_Stables_3_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Arch_ElephantArcher", 1040.0f, 41.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 6);
 
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 600.0f, 14.0f, locList1, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(379.0f), "West_Stables_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 840.0f, 14.0f, locList1, cSpawnerClass, XMetersToFraction(110.0f), ZMetersToFraction(369.0f), "West_Stables_2_ISDEAD", 7);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 1380.0f, 16.0f, locList1, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(358.0f), "West_Stables_3_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_NomadCav_C", 600.0f, 24.0f, locList1, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_WarElephant", 900.0f, 54.0f, locList1, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_EliteElephant_C", 1500.0f, 71.0f, locList1, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 600.0f, 14.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(379.0f), "West_Stables_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 840.0f, 14.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(110.0f), ZMetersToFraction(369.0f), "West_Stables_2_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_CamelRider", 1380.0f, 16.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(111.0f), ZMetersToFraction(358.0f), "West_Stables_3_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_NomadCav_C", 600.0f, 24.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_WarElephant", 900.0f, 54.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Cav_EliteElephant_C", 1500.0f, 71.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(71.0f), ZMetersToFraction(369.0f), "West_Fortress_1_ISDEAD", 5);
 
         // The three siege units share one workshop at (68, 360). Their start times are staggered
         // at 720, 960 and 1200.
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_SiegeTower", 720.0f, 90.0f, locList1, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_Catapult", 960.0f, 119.0f, locList1, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_Trebuchet", 1200.0f, 255.0f, locList1, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_SiegeTower", 720.0f, 90.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_Catapult", 960.0f, 119.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Sie_Trebuchet", 1200.0f, 255.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(68.0f), ZMetersToFraction(360.0f), "West_Siege_1_ISDEAD", 4);
 
-        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Spc_PriestRa", 660.0f, 20.0f, locList1, cSpawnerClass, XMetersToFraction(38.0f), ZMetersToFraction(326.0f), "West_TempleRa_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_WestEnem, null, "Eg_Spc_PriestRa", 660.0f, 20.0f, strWestTargetLoc, cSpawnerClass, XMetersToFraction(38.0f), ZMetersToFraction(326.0f), "West_TempleRa_1_ISDEAD", 5);
 
         // This is the northern faction's march target, shared by every northern camp.
-        string locList2 = "305,0,336";
+        string strNorthTargetLoc = "305,0,336";
         // Each northern barracks runs one Sparabara schedule and one spearman schedule at the same
         // position and flag.
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 0.0f, 12.0f, locList2, cSpawnerClass, XMetersToFraction(303.0f), ZMetersToFraction(387.0f), "North_Barracks_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 0.0f, 13.0f, locList2, cSpawnerClass, XMetersToFraction(312.0f), ZMetersToFraction(387.0f), "North_Barracks_2_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 30.0f, 21.0f, locList2, cSpawnerClass, XMetersToFraction(326.0f), ZMetersToFraction(387.0f), "North_Barracks_3_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 60.0f, 25.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(387.0f), "North_Barracks_4_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 0.0f, 12.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(303.0f), ZMetersToFraction(387.0f), "North_Barracks_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 0.0f, 13.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(312.0f), ZMetersToFraction(387.0f), "North_Barracks_2_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 30.0f, 21.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(326.0f), ZMetersToFraction(387.0f), "North_Barracks_3_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Sparabara", 60.0f, 25.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(387.0f), "North_Barracks_4_ISDEAD", 7);
 
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 0.0f, 18.0f, locList2, cSpawnerClass, XMetersToFraction(303.0f), ZMetersToFraction(387.0f), "North_Barracks_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 0.0f, 18.0f, locList2, cSpawnerClass, XMetersToFraction(312.0f), ZMetersToFraction(387.0f), "North_Barracks_2_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 30.0f, 33.0f, locList2, cSpawnerClass, XMetersToFraction(326.0f), ZMetersToFraction(387.0f), "North_Barracks_3_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 90.0f, 33.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(387.0f), "North_Barracks_4_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 0.0f, 18.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(303.0f), ZMetersToFraction(387.0f), "North_Barracks_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 0.0f, 18.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(312.0f), ZMetersToFraction(387.0f), "North_Barracks_2_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 30.0f, 33.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(326.0f), ZMetersToFraction(387.0f), "North_Barracks_3_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Spearman", 90.0f, 33.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(387.0f), "North_Barracks_4_ISDEAD", 7);
 
         // The Immortal calls alternate between two buildings: calls 1 and 3 share one flag, and
         // calls 2 and 4 share the other. Destroying one building therefore removes half of the
         // Immortal waves.
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 540.0f, 18.0f, locList2, cSpawnerClass, XMetersToFraction(289.0f), ZMetersToFraction(384.0f), "North_Immortal_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 840.0f, 18.0f, locList2, cSpawnerClass, XMetersToFraction(336.0f), ZMetersToFraction(260.0f), "North_Immortal_2_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 1080.0f, 27.0f, locList2, cSpawnerClass, XMetersToFraction(289.0f), ZMetersToFraction(384.0f), "North_Immortal_1_ISDEAD", 8);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 1320.0f, 27.0f, locList2, cSpawnerClass, XMetersToFraction(336.0f), ZMetersToFraction(260.0f), "North_Immortal_2_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 540.0f, 18.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(289.0f), ZMetersToFraction(384.0f), "North_Immortal_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 840.0f, 18.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(336.0f), ZMetersToFraction(260.0f), "North_Immortal_2_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 1080.0f, 27.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(289.0f), ZMetersToFraction(384.0f), "North_Immortal_1_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Immortal", 1320.0f, 27.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(336.0f), ZMetersToFraction(260.0f), "North_Immortal_2_ISDEAD", 10);
 
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Kardaka_C", 780.0f, 31.0f, locList2, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_RoyalGuard_C", 1140.0f, 39.0f, locList2, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_Kardaka_C", 780.0f, 31.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Inf_RoyalGuard_C", 1140.0f, 39.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
 
         // The archery buildings' positions overlap with the stables, for example (334, 277) and
         // (334, 265). Each position still carries its own flag name, so the flag, not the
         // position, decides which schedule stops.
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Bowman", 300.0f, 14.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Archery_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Bowman", 900.0f, 21.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Archery_2_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Takabara", 540.0f, 14.0f, locList2, cSpawnerClass, XMetersToFraction(342.0f), ZMetersToFraction(257.0f), "North_Archery_3_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Takabara", 1080.0f, 21.0f, locList2, cSpawnerClass, XMetersToFraction(356.0f), ZMetersToFraction(256.0f), "North_Archery_4_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_RoyalArcher_C", 781.0f, 45.0f, locList2, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Bowman", 300.0f, 14.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Archery_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Bowman", 900.0f, 21.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Archery_2_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Takabara", 540.0f, 14.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(342.0f), ZMetersToFraction(257.0f), "North_Archery_3_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_Takabara", 1080.0f, 21.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(356.0f), ZMetersToFraction(256.0f), "North_Archery_4_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_RoyalArcher_C", 781.0f, 45.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
 
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_ScythedChariot_C", 901.0f, 55.0f, locList2, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_ScythedChariot_C", 901.0f, 55.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 5);
 
         // North_Stables_1 and North_Stables_3 both sit at (334, 277), and Stables_2 and Stables_4
         // both sit at (334, 265). The two flags at one position are separate, so destroying one
         // building leaves the other building's calls running.
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 540.0f, 27.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 840.0f, 30.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 1020.0f, 33.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 7);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 1320.0f, 35.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_4_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 540.0f, 27.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 840.0f, 30.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 1020.0f, 33.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Arc_MountedArcher", 1320.0f, 35.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_4_ISDEAD", 8);
 
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 540.0f, 18.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 900.0f, 21.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 7);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 1320.0f, 25.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 9);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 540.0f, 18.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 900.0f, 21.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Asabara", 1320.0f, 25.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 9);
 
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 660.0f, 25.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 1020.0f, 33.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 7);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 1560.0f, 25.0f, locList2, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_4_ISDEAD", 9);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 660.0f, 25.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_2_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 1020.0f, 33.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(277.0f), "North_Stables_3_ISDEAD", 7);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Cav_Cataphract", 1560.0f, 25.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(334.0f), ZMetersToFraction(265.0f), "North_Stables_4_ISDEAD", 9);
 
         // The North_Fortress_1 flag covers the Kardaka, royal guard, royal archer, scythed chariot
         // and Palintonon calls.
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Sie_Palintonon", 960.0f, 241.0f, locList2, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 3);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Spc_Magus", 600.0f, 20.0f, locList2, cSpawnerClass, XMetersToFraction(343.0f), ZMetersToFraction(267.0f), "North_Academy_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Spc_Magus", 1080.0f, 30.0f, locList2, cSpawnerClass, XMetersToFraction(343.0f), ZMetersToFraction(267.0f), "North_Academy_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Sie_Palintonon", 960.0f, 241.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(313.0f), ZMetersToFraction(327.0f), "North_Fortress_1_ISDEAD", 3);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Spc_Magus", 600.0f, 20.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(343.0f), ZMetersToFraction(267.0f), "North_Academy_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_NorthEnem, null, "Pe_Spc_Magus", 1080.0f, 30.0f, strNorthTargetLoc, cSpawnerClass, XMetersToFraction(343.0f), ZMetersToFraction(267.0f), "North_Academy_1_ISDEAD", 6);
         // This is the eastern faction's march target, shared by every eastern camp.
-        string locList3 = "395,0,122";
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(129.0f), "East_Barracks_2_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(123.0f), "East_Barracks_3_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 60.0f, 17.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 480.0f, 17.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(129.0f), "East_Barracks_2_ISDEAD", 9);
+        string strEastTargetLoc = "395,0,122";
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(129.0f), "East_Barracks_2_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Spearman", 0.0f, 11.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(123.0f), "East_Barracks_3_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 60.0f, 17.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 480.0f, 17.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(129.0f), "East_Barracks_2_ISDEAD", 9);
         // This call uses East_Barracks_4 at (413, 114), which has no spearman wave. Its first
         // output is at 900.
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 900.0f, 15.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(114.0f), "East_Barracks_4_ISDEAD", 13);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Khopesh_C", 840.0f, 20.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Khopesh_C", 1080.0f, 29.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Axeman", 900.0f, 15.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(114.0f), "East_Barracks_4_ISDEAD", 13);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Khopesh_C", 840.0f, 20.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Inf_Khopesh_C", 1080.0f, 29.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
         // This slinger call shares East_Barracks_3 with a spearman call, and both start at 0. The
         // slinger call after it shares East_Barracks_1 with an axeman call.
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_Slinger", 0.0f, 16.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(123.0f), "East_Barracks_3_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_Slinger", 480.0f, 23.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 8);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 420.0f, 20.0f, locList3, cSpawnerClass, XMetersToFraction(415.0f), ZMetersToFraction(173.0f), "East_Stables_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 780.0f, 20.0f, locList3, cSpawnerClass, XMetersToFraction(416.0f), ZMetersToFraction(167.0f), "East_Stables_2_ISDEAD", 8);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 1140.0f, 20.0f, locList3, cSpawnerClass, XMetersToFraction(410.0f), ZMetersToFraction(166.0f), "East_Stables_3_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arch_ElephantArcher", 1140.0f, 41.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 360.0f, 30.0f, locList3, cSpawnerClass, XMetersToFraction(415.0f), ZMetersToFraction(173.0f), "East_Stables_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 660.0f, 30.0f, locList3, cSpawnerClass, XMetersToFraction(416.0f), ZMetersToFraction(167.0f), "East_Stables_2_ISDEAD", 9);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 900.0f, 30.0f, locList3, cSpawnerClass, XMetersToFraction(410.0f), ZMetersToFraction(166.0f), "East_Stables_3_ISDEAD", 13);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_NomadCav_C", 600.0f, 23.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_WarElephant", 600.0f, 61.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_EliteElephant_C", 900.0f, 93.0f, locList3, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_Slinger", 0.0f, 16.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(123.0f), "East_Barracks_3_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_Slinger", 480.0f, 23.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(136.0f), "East_Barracks_1_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 420.0f, 20.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(415.0f), ZMetersToFraction(173.0f), "East_Stables_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 780.0f, 20.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(416.0f), ZMetersToFraction(167.0f), "East_Stables_2_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arc_ChariotArcher", 1140.0f, 20.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(410.0f), ZMetersToFraction(166.0f), "East_Stables_3_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Arch_ElephantArcher", 1140.0f, 41.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 360.0f, 30.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(415.0f), ZMetersToFraction(173.0f), "East_Stables_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 660.0f, 30.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(416.0f), ZMetersToFraction(167.0f), "East_Stables_2_ISDEAD", 9);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_CamelRider", 900.0f, 30.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(410.0f), ZMetersToFraction(166.0f), "East_Stables_3_ISDEAD", 13);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_NomadCav_C", 600.0f, 23.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_WarElephant", 600.0f, 61.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Cav_EliteElephant_C", 900.0f, 93.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(413.0f), ZMetersToFraction(188.0f), "East_Fortress_1_ISDEAD", 6);
         // The two PriestRa calls share one temple and one flag but run as separate schedules. The
         // call listed second starts earlier, at 48, so the order of calls here does not set the
         // order of spawns.
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestRa", 240.0f, 30.0f, locList3, cSpawnerClass, XMetersToFraction(384.0f), ZMetersToFraction(167.0f), "East_TempleRa_1_ISDEAD", 5);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestRa", 48.0f, 18.0f, locList3, cSpawnerClass, XMetersToFraction(384.0f), ZMetersToFraction(167.0f), "East_TempleRa_1_ISDEAD", 8);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestRa", 240.0f, 30.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(384.0f), ZMetersToFraction(167.0f), "East_TempleRa_1_ISDEAD", 5);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestRa", 48.0f, 18.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(384.0f), ZMetersToFraction(167.0f), "East_TempleRa_1_ISDEAD", 8);
         // Each eastern temple holds two schedules for the same priest type. The later schedule has
         // the larger wave size, so losing the temple early also cancels the bigger wave.
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestSet", 480.0f, 15.0f, locList3, cSpawnerClass, XMetersToFraction(385.0f), ZMetersToFraction(146.0f), "East_TempleSet_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestSet", 660.0f, 10.0f, locList3, cSpawnerClass, XMetersToFraction(385.0f), ZMetersToFraction(146.0f), "East_TempleSet_1_ISDEAD", 10);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestPtah", 660.0f, 15.0f, locList3, cSpawnerClass, XMetersToFraction(378.0f), ZMetersToFraction(181.0f), "East_TemplePtah_1_ISDEAD", 4);
-        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestPtah", 960.0f, 10.0f, locList3, cSpawnerClass, XMetersToFraction(378.0f), ZMetersToFraction(181.0f), "East_TemplePtah_1_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestSet", 480.0f, 15.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(385.0f), ZMetersToFraction(146.0f), "East_TempleSet_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestSet", 660.0f, 10.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(385.0f), ZMetersToFraction(146.0f), "East_TempleSet_1_ISDEAD", 10);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestPtah", 660.0f, 15.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(378.0f), ZMetersToFraction(181.0f), "East_TemplePtah_1_ISDEAD", 4);
+        UtilsCA_MakeCampAtLoc(m_EastEnem, null, "Eg_Spc_PriestPtah", 960.0f, 10.0f, strEastTargetLoc, cSpawnerClass, XMetersToFraction(378.0f), ZMetersToFraction(181.0f), "East_TemplePtah_1_ISDEAD", 10);
     }
 }

@@ -161,7 +161,7 @@ public partial class RMScript : RandomMap {
 		int SpawnedForceLoopTrigger = -1;
 		int MoveTrigger = -1;
 		int TriggerID = -1;
-		int ArmyMoveID = -1;
+		int nArmySpawnID = -1;
 
 		int nArmyDeployID = nPredefinedArmyID;
 		if (nArmyDeployID == -1)
@@ -189,8 +189,8 @@ public partial class RMScript : RandomMap {
 			GetUnitPosition(FactoryObject.GetUnitPlacedOfPlayer(playerID), out fLocationX, out fLocationZ);
 			strSpawnAreaTriggerLocation = GetTriggerLocationString(fLocationX, fLocationZ);
 
-			ArmyMoveID = CreateArmy(playerID, strCampPrefix + m_CurrentCampIndex + "_ARMY_SPAWN");
-			AddUnitsToArmy(playerID, ArmyMoveID, FactoryObject.mID);
+			nArmySpawnID = CreateArmy(playerID, strCampPrefix + m_CurrentCampIndex + "_ARMY_SPAWN");
+			AddUnitsToArmy(playerID, nArmySpawnID, FactoryObject.mID);
 		}
 		else
 		{
@@ -240,10 +240,10 @@ public partial class RMScript : RandomMap {
 		
 		TriggerCondition_Timer(nSpawnInterval);
 
-		if (ArmyMoveID > -1)
+		if (nArmySpawnID > -1)
 		{
 			//not within 10 metres of the spawn trigger factory.
-			TriggerCondition_ArmyDistanceToPoint(playerID, ArmyMoveID, strSpawnAreaTriggerLocation, "<", 10f);
+			TriggerCondition_ArmyDistanceToPoint(playerID, nArmySpawnID, strSpawnAreaTriggerLocation, "<", 10f);
 		}
 
 		if (MaintainCount > 0)
